@@ -21,7 +21,7 @@ public static class Program {
 	}
 
 	public static void LoadScene () {
-		GameObject.live.Clear();
+		lock (GameObject.live) GameObject.live.Clear();
 		GameObject controller = Make("GameController");
 		controller.tag = "GameController";
 		controller.AddComponent<RegisterPlayer>().isim = Label("isim");
