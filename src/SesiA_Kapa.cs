@@ -48,6 +48,8 @@ public class SesiAçKapa : MonoBehaviour {
 			if (bool.TryParse(File.ReadAllText(Application.persistentDataPath+"/kelsaveses.gd").Trim(), out value)) {
 				data.sesss = value;
 				sess = data.sesss;
+				AudioListener.volume = sess ? 1 : 0;
+				ses.text = sess ? "Turn Sounds Off" : "Turn Sounds On";
 			}
 
 

@@ -49,8 +49,11 @@ public class Tests {
 	[Fact]
 	public void SavedSoundIsLoadedAtStartUnlessUnreadable () {
 		File.WriteAllText(saved, "False\n");
+		AudioListener.volume = 1;
 		Program.LoadScene();
 		Assert.False(Find("sound").GetComponent<SesiAçKapa>().sess);
+		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal("Turn Sounds On", Find("sound").GetComponent<UILabel>().text);
 		File.WriteAllText(saved, "off");
 		Program.LoadScene();
 		Assert.True(Find("sound").GetComponent<SesiAçKapa>().sess);
