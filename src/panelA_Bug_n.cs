@@ -21,8 +21,8 @@ public class panelAçBugün : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Needs an object tagged "Enİyi" carrying kelscene, or Start or the first click throws.
-		GameObject gameMarket = GameObject.FindGameObjectWithTag("Enİyi");
-		gameController = gameMarket.GetComponent<kelscene>();
+		GameObject gameControllerObject = GameObject.FindGameObjectWithTag("Enİyi");
+		gameController = gameControllerObject.GetComponent<kelscene>();
 
 		// The shortcode suffix is the UTC date as eight digits, year first, fixed once when Start
 		// runs.
