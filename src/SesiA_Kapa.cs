@@ -43,11 +43,9 @@ public class SesiAçKapa : MonoBehaviour {
 	public void LoadSes(){
 		// A missing or unparsable file leaves sess at its Inspector value.
 		if(File.Exists(Application.persistentDataPath+"/kelsaveses.gd")){
-			Ses data = new Ses();
 			bool value;
 			if (bool.TryParse(File.ReadAllText(Application.persistentDataPath+"/kelsaveses.gd").Trim(), out value)) {
-				data.sesss = value;
-				sess = data.sesss;
+				sess = value;
 				AudioListener.volume = sess ? 1 : 0;
 				ses.text = sess ? "Turn Sounds Off" : "Turn Sounds On";
 			}
